@@ -15,12 +15,6 @@ public class levelController : MonoBehaviour
 	public GameObject mission4Locked;
 	void Start()
 	{
-		// These writes mark missions 1 to 3 as done on every start, so the checks below always end
-		// with LastLevel set to 4.
-		PlayerPrefs.SetInt("Mission1Level", 9);
-		PlayerPrefs.SetInt("Mission2Level", 9);
-		PlayerPrefs.SetInt("Mission3Level", 9);
-		
 		if(PlayerPrefs.GetInt("Mission1Level") >= 9)
 		{
 			PlayerPrefs.SetInt("LastLevel" , 2);
