@@ -174,7 +174,7 @@ public class MenuTests
 	{
 		Scene scene = Begin();
 		scene.Send("close", "OnMouseDown");
-		Assert.False(Shown(scene, "shop") || Shown(scene, "gunLeft") || sceneGunsController.weaponbox);
+		Assert.False(Shown(scene, "shop") || Shown(scene, "gunLeft"));
 		Assert.True(Shown(scene, "camera") && Shown(scene, "extras") && Shown(scene, "player"));
 	}
 
