@@ -41,8 +41,7 @@ public class sceneBuyButton : MonoBehaviour
 			// sceneGunsController shows. For example, 5000 Earnings buying gun 2 leaves 2000.
 			if(PlayerPrefs.GetInt("Earnings") >= 3000)
 			{
-				int temp = PlayerPrefs.GetInt("Earnings") - 3000;
-				PlayerPrefs.SetInt("Earnings" , temp);
+				PlayerPrefs.SetInt("Earnings" , PlayerPrefs.GetInt("Earnings") - 3000);
 				PlayerPrefs.SetInt("Gun2" , 1);
 			}
 			else
@@ -56,8 +55,7 @@ public class sceneBuyButton : MonoBehaviour
 		{
 			if(PlayerPrefs.GetInt("Earnings") >= 7000)
 			{
-				int temp = PlayerPrefs.GetInt("Earnings") - 7000;
-				PlayerPrefs.SetInt("Earnings" , temp);
+				PlayerPrefs.SetInt("Earnings" , PlayerPrefs.GetInt("Earnings") - 7000);
 				PlayerPrefs.SetInt("Gun3" , 1);
 			}
 			else
@@ -69,8 +67,7 @@ public class sceneBuyButton : MonoBehaviour
 		{
 			if(PlayerPrefs.GetInt("Earnings") >= 10000)
 			{
-				int temp = PlayerPrefs.GetInt("Earnings") - 10000;
-				PlayerPrefs.SetInt("Earnings" , temp);
+				PlayerPrefs.SetInt("Earnings" , PlayerPrefs.GetInt("Earnings") - 10000);
 				PlayerPrefs.SetInt("Gun4" , 1);
 			}
 			else
@@ -82,8 +79,7 @@ public class sceneBuyButton : MonoBehaviour
 		{
 			if(PlayerPrefs.GetInt("Earnings") >= 12000)
 			{
-				int temp = PlayerPrefs.GetInt("Earnings") - 12000;
-				PlayerPrefs.SetInt("Earnings" , temp);
+				PlayerPrefs.SetInt("Earnings" , PlayerPrefs.GetInt("Earnings") - 12000);
 				PlayerPrefs.SetInt("Gun5" , 1);
 			}
 			else
