@@ -83,27 +83,21 @@ public class leftLevelChange : MonoBehaviour
 		// changes, since the branch is picked by the old value.
 		if(CurrentLevel.levelcount == 4)
 		{
-			Compaign4Animation compaign4script = compaign4Levels.GetComponent<Compaign4Animation>();
-			compaign4script.stopanimation();
+			compaign4Levels.GetComponent<Compaign4Animation>().stopanimation();
 			
-			compaign3Animation compaign3script = compaign3Levels.GetComponent<compaign3Animation>();
-			compaign3script.loadAnimation();
+			compaign3Levels.GetComponent<compaign3Animation>().loadAnimation();
 		}
 		else if(CurrentLevel.levelcount == 3)
 		{
-			compaign3Animation compaign3script = compaign3Levels.GetComponent<compaign3Animation>();
-			compaign3script.stopanimation();
+			compaign3Levels.GetComponent<compaign3Animation>().stopanimation();
 			
-			compaign2Animation compaign2script = compaign2Levels.GetComponent<compaign2Animation>();
-			compaign2script.loadAnimation();
+			compaign2Levels.GetComponent<compaign2Animation>().loadAnimation();
 		}
 		else if(CurrentLevel.levelcount == 2)
 		{
-			compaign2Animation compaign2script = compaign2Levels.GetComponent<compaign2Animation>();
-			compaign2script.stopanimation();
+			compaign2Levels.GetComponent<compaign2Animation>().stopanimation();
 			
-			compaign1Animation compaign1script = compaign1Levels.GetComponent<compaign1Animation>();
-			compaign1script.loadAnimation();
+			compaign1Levels.GetComponent<compaign1Animation>().loadAnimation();
 		}
 		
 		// The floor is 1, so a click on the first campaign plays the sound and changes nothing.

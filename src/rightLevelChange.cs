@@ -83,28 +83,22 @@ public class rightLevelChange : MonoBehaviour
 		// campaign and loads the next.
 		if(CurrentLevel.levelcount == 1)
 		{
-			compaign1Animation compaign1script = compaign1Levels.GetComponent<compaign1Animation>();
-			compaign1script.stopanimation();
+			compaign1Levels.GetComponent<compaign1Animation>().stopanimation();
 			
-			compaign2Animation compaign2script = compaign2Levels.GetComponent<compaign2Animation>();
-			compaign2script.loadAnimation();
+			compaign2Levels.GetComponent<compaign2Animation>().loadAnimation();
 		}
 		else if(CurrentLevel.levelcount == 2)
 		{
-			compaign2Animation compaign2script = compaign2Levels.GetComponent<compaign2Animation>();
-			compaign2script.stopanimation();
+			compaign2Levels.GetComponent<compaign2Animation>().stopanimation();
 		
 			
-			compaign3Animation compaign3script = compaign3Levels.GetComponent<compaign3Animation>();
-			compaign3script.loadAnimation();
+			compaign3Levels.GetComponent<compaign3Animation>().loadAnimation();
 		}
 		else if(CurrentLevel.levelcount == 3)
 		{
-			compaign3Animation compaign3script = compaign3Levels.GetComponent<compaign3Animation>();
-			compaign3script.stopanimation();
+			compaign3Levels.GetComponent<compaign3Animation>().stopanimation();
 			
-			Compaign4Animation compaign4script = compaign4Levels.GetComponent<Compaign4Animation>();
-			compaign4script.loadAnimation();
+			compaign4Levels.GetComponent<Compaign4Animation>().loadAnimation();
 		}
 		
 		// The cap is 4: at 3 it still steps to 4, and at 4 nothing changes.
